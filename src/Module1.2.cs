@@ -424,7 +424,7 @@ internal partial class Module1
 		hzr(handle);
 		if ((flags & 1) != 0)
 		{
-			delete(handle);
+			FreeNativeMemory(handle);
 		}
 		return handle;
 	}
@@ -434,7 +434,7 @@ internal partial class Module1
 		hwm(handle);
 		if ((flags & 1) != 0)
 		{
-			delete(handle);
+			FreeNativeMemory(handle);
 		}
 		return handle;
 	}
@@ -444,7 +444,7 @@ internal partial class Module1
 		ids((CabNative*)handle);
 		if ((flags & 1) != 0)
 		{
-			delete(handle);
+			FreeNativeMemory(handle);
 		}
 		return handle;
 	}
@@ -454,7 +454,7 @@ internal partial class Module1
 		idr((BztNative*)handle);
 		if ((flags & 1) != 0)
 		{
-			delete(handle);
+			FreeNativeMemory(handle);
 		}
 		return handle;
 	}
@@ -464,7 +464,7 @@ internal partial class Module1
 		hus(handle);
 		if ((flags & 1) != 0)
 		{
-			delete(handle);
+			FreeNativeMemory(handle);
 		}
 		return handle;
 	}
@@ -474,7 +474,7 @@ internal partial class Module1
 		htg(handle);
 		if ((flags & 1) != 0)
 		{
-			delete(handle);
+			FreeNativeMemory(handle);
 		}
 		return handle;
 	}
@@ -484,7 +484,7 @@ internal partial class Module1
 		hvq(handle);
 		if ((flags & 1) != 0)
 		{
-			delete(handle);
+			FreeNativeMemory(handle);
 		}
 		return handle;
 	}
@@ -768,7 +768,7 @@ internal partial class Module1
 		hqn(handle);
 		if ((flags & 1) != 0)
 		{
-			delete(handle);
+			FreeNativeMemory(handle);
 		}
 		return handle;
 	}
@@ -795,7 +795,7 @@ internal partial class Module1
 		hrh((FStringNoInit*)handle);
 		if ((flags & 1) != 0)
 		{
-			delete(handle);
+			FreeNativeMemory(handle);
 		}
 		return handle;
 	}
@@ -805,7 +805,7 @@ internal partial class Module1
 		idv(handle);
 		if ((flags & 1) != 0)
 		{
-			delete(handle);
+			FreeNativeMemory(handle);
 		}
 		return handle;
 	}
@@ -912,7 +912,7 @@ internal partial class Module1
 		hqn((FString*)handle);
 		if ((flags & 1) != 0)
 		{
-			delete(handle);
+			FreeNativeMemory(handle);
 		}
 		return handle;
 	}
@@ -955,7 +955,7 @@ internal partial class Module1
 		hhq(handle);
 		if ((flags & 1) != 0)
 		{
-			delete(handle);
+			FreeNativeMemory(handle);
 		}
 		return handle;
 	}

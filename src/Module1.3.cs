@@ -33,16 +33,16 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static unsafe void appDeleteFilesCLR(OpaqueBlock87* _rFilesToRemove, OpaqueBlock87* _rFilesNotDeleted)
 	{
-		int count = GetFileListSize(_rFilesToRemove);
+		int count = GetArrayCount(_rFilesToRemove);
 		for (int i = 0; i < count; ++i)
 		{
 			try
 			{
-				File.Delete(new string(GetFStringText(GetFileListItem(_rFilesToRemove, i))));
+				File.Delete(new string(GetFStringChars(GetArrayElement(_rFilesToRemove, i))));
 			}
 			catch (Exception)
 			{
-				AddFileListItem(_rFilesNotDeleted, GetFileListItem(_rFilesToRemove, i));
+				AddFileListItem(_rFilesNotDeleted, GetArrayElement(_rFilesToRemove, i));
 			}
 		}
 	}
@@ -89,7 +89,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe float GetBlurbAudioLengthCLR(FString* _rAudioFilePath)
 	{
-		return UnrealEdCSharp.SoundInfo.GetSoundLength(new string(GetFStringText(_rAudioFilePath)));
+		return UnrealEdCSharp.SoundInfo.GetSoundLength(new string(GetFStringChars(_rAudioFilePath)));
 	}
 
 	internal static unsafe void WriteTextFile(char* _Filename, char* _Text)
@@ -139,7 +139,7 @@ internal unsafe partial class Module1
 				// constructed instance keeps it.
 				if (!constructed)
 				{
-					delete((void*)memory);
+					FreeNativeMemory((void*)memory);
 				}
 			}
 			SwarmInterfaceInstance = (NSwarm.FSwarmInterface*)instance;

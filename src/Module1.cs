@@ -2,11 +2,11 @@ internal partial class Module1
 {
     internal static void InitZeroVectorRegister()
     {
-        GlobalVectorZero = MakeVectorRegister(0f, 0f, 0f, 0f);
+        VectorZeroRegister = MakeVectorRegister(0f, 0f, 0f, 0f);
     }
     internal static void InitOneVectorRegister()
     {
-        GlobalVectorOne = MakeVectorRegister(1f, 1f, 1f, 1f);
+        VectorOneRegister = MakeVectorRegister(1f, 1f, 1f, 1f);
     }
     internal static unsafe uint GetContentBrowserStatusOne(FContentBrowser* ContentBrowser)
     {

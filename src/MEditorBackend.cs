@@ -1,0 +1,9 @@
+namespace InteropTools
+{
+	/// <summary>
+	/// The module's editor backend.
+	/// </summary>
+	internal class MEditorBackend : UnrealEd.IEditorBackend
+	{
+	}
+}
