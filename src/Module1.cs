@@ -421,7 +421,7 @@ internal partial class Module1
         {
             throw new System.ApplicationException(string.Format("DesktopMonitorDeviceID {0} does not have 3 parts", (object)deviceId));
         }
-        Microsoft.Win32.RegistryKey displayKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\Display");
+        using Microsoft.Win32.RegistryKey displayKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\Display");
         if (displayKey == null)
         {
             throw new System.ApplicationException("Failed to open RegKey HKLM\\SYSTEM\\CurrentControlSet\\Enum\\Display");
@@ -433,10 +433,10 @@ internal partial class Module1
             {
                 continue;
             }
-            Microsoft.Win32.RegistryKey monitorKey = displayKey.OpenSubKey(monitorName);
+            using Microsoft.Win32.RegistryKey monitorKey = displayKey.OpenSubKey(monitorName);
             foreach (string instanceName in monitorKey.GetSubKeyNames())
             {
-                Microsoft.Win32.RegistryKey instanceKey = monitorKey.OpenSubKey(instanceName);
+                using Microsoft.Win32.RegistryKey instanceKey = monitorKey.OpenSubKey(instanceName);
                 string driver = (string)instanceKey.GetValue("Driver");
                 if (driver == null)
                 {
@@ -447,7 +447,7 @@ internal partial class Module1
                 }
                 else if (deviceIdParts[2].Equals(driver, System.StringComparison.InvariantCultureIgnoreCase))
                 {
-                    Microsoft.Win32.RegistryKey parametersKey = instanceKey.OpenSubKey("Device Parameters");
+                    using Microsoft.Win32.RegistryKey parametersKey = instanceKey.OpenSubKey("Device Parameters");
                     if (parametersKey == null)
                     {
                         errors = errors + string.Format("Device Parameters SubKey not found in {0}.\n\n", (object)instanceKey.Name);
