@@ -15,7 +15,7 @@ namespace NSwarm
 	internal struct FSwarmInterfaceImpl
 	{
 		public FSwarmInterface Base;
-		public cwm ManagedImpl;
+		public SwarmInterfaceHandle ManagedImpl;
 	}
 
 	/// <summary>

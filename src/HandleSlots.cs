@@ -87,7 +87,7 @@ internal struct JournalFileSlot
 	public long Handle;
 }
 
-internal struct cwm
+internal struct SwarmInterfaceHandle
 {
 	public long Handle;
 }

@@ -148,7 +148,7 @@ internal unsafe partial class Module1
 	}
 
 	[global::System.Diagnostics.DebuggerStepThroughAttribute()]
-	internal static unsafe cwm* AllocHandle(cwm* handle)
+	internal static unsafe SwarmInterfaceHandle* AllocHandle(SwarmInterfaceHandle* handle)
 	{
 		// The handle starts with no target, and SetHandleTarget fills it in later. Its IntPtr is
 		// stored in the first 8 bytes of handle.
@@ -158,7 +158,7 @@ internal unsafe partial class Module1
 	}
 
 	[global::System.Diagnostics.DebuggerStepThroughAttribute()]
-	internal static unsafe void FreeHandle(cwm* handle)
+	internal static unsafe void FreeHandle(SwarmInterfaceHandle* handle)
 	{
 		System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)new IntPtr(*(long*)handle);
 		// After Free the slot is zeroed. Casting a zero IntPtr back to GCHandle throws, so a freed
@@ -168,14 +168,14 @@ internal unsafe partial class Module1
 	}
 
 	[global::System.Diagnostics.DebuggerStepThroughAttribute()]
-	internal static unsafe cwm* SetHandleTarget(cwm* handle, NSwarm.FSwarmInterfaceManagedImpl target)
+	internal static unsafe SwarmInterfaceHandle* SetHandleTarget(SwarmInterfaceHandle* handle, NSwarm.FSwarmInterfaceManagedImpl target)
 	{
 		System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)new IntPtr(*(long*)handle);
 		gcHandle.Target = target;
 		return handle;
 	}
 
-	internal static unsafe NSwarm.FSwarmInterfaceManagedImpl GetHandleTarget(cwm* handle)
+	internal static unsafe NSwarm.FSwarmInterfaceManagedImpl GetHandleTarget(SwarmInterfaceHandle* handle)
 	{
 		System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)new IntPtr(*(long*)handle);
 		// Returns null until SetHandleTarget has run.

@@ -411,7 +411,7 @@ internal partial class Module1
 
 	internal static unsafe void DisposePtNative(PtNative* handle)
 	{
-		idq((NativeContainerC.NativeContainerCRecord*)handle);
+		DestructNativeContainerCRecord((NativeContainerC.NativeContainerCRecord*)handle);
 	}
 
 	/// <summary>
@@ -421,7 +421,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* DeleteFsObject(SizedIntBlock45* handle, uint flags)
 	{
-		hzr(handle);
+		DestructSizedIntBlock45(handle);
 		if ((flags & 1) != 0)
 		{
 			FreeNativeMemory(handle);
@@ -431,7 +431,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteFtObject(SizedIntBlock33* handle, uint flags)
 	{
-		hwm(handle);
+		DestructSizedIntBlock33(handle);
 		if ((flags & 1) != 0)
 		{
 			FreeNativeMemory(handle);
@@ -441,7 +441,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteFuObject(NativeRecord79* handle, uint flags)
 	{
-		ids((CabNative*)handle);
+		DestructCabNative((CabNative*)handle);
 		if ((flags & 1) != 0)
 		{
 			FreeNativeMemory(handle);
@@ -451,7 +451,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteFvObject(NativeRecord78* handle, uint flags)
 	{
-		idr((BztNative*)handle);
+		DestructBztNative((BztNative*)handle);
 		if ((flags & 1) != 0)
 		{
 			FreeNativeMemory(handle);
@@ -461,7 +461,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteFwObject(FwNative* handle, uint flags)
 	{
-		hus(handle);
+		DestructFwNative(handle);
 		if ((flags & 1) != 0)
 		{
 			FreeNativeMemory(handle);
@@ -471,7 +471,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteFxObject(NativeRecord88A* handle, uint flags)
 	{
-		htg(handle);
+		DestructNativeRecord88A(handle);
 		if ((flags & 1) != 0)
 		{
 			FreeNativeMemory(handle);
@@ -481,7 +481,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteGaObject(SizedIntBlock70* handle, uint flags)
 	{
-		hvq(handle);
+		DestructSizedIntBlock70(handle);
 		if ((flags & 1) != 0)
 		{
 			FreeNativeMemory(handle);
@@ -494,32 +494,32 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void DisposeBnzNative(NativeRecord642* handle)
 	{
-		idr((BztNative*)handle);
+		DestructBztNative((BztNative*)handle);
 	}
 
 	internal static unsafe void DisposeBoaNative(NativeRecord652* handle)
 	{
-		ids((CabNative*)handle);
+		DestructCabNative((CabNative*)handle);
 	}
 
 	internal static unsafe void DisposeFuNative(NativeRecord79* handle)
 	{
-		ids((CabNative*)handle);
+		DestructCabNative((CabNative*)handle);
 	}
 
 	internal static unsafe void DisposeFvNative(NativeRecord78* handle)
 	{
-		idr((BztNative*)handle);
+		DestructBztNative((BztNative*)handle);
 	}
 
 	internal static unsafe void DisposeBmpNative(BmpNative* handle)
 	{
-		idr((BztNative*)handle);
+		DestructBztNative((BztNative*)handle);
 	}
 
 	internal static unsafe void DisposeBmsNative(BmsNative* handle)
 	{
-		ids((CabNative*)handle);
+		DestructCabNative((CabNative*)handle);
 	}
 
 	internal static unsafe DictionaryGCHandleSlot* SetDictionaryHandle(DictionaryGCHandleSlot* handle, Dictionary<string, int> _right)
@@ -765,7 +765,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* DeleteFStringObject(FString* handle, uint flags)
 	{
-		hqn(handle);
+		DestructFString(handle);
 		if ((flags & 1) != 0)
 		{
 			FreeNativeMemory(handle);
@@ -778,12 +778,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void DisposeHeapAllocatorIm(FHeapAllocator.HeapAllocatorImNested* handle)
 	{
-		hpw((FHeapAllocator.ForAnyElementType*)handle);
+		DestructHeapAllocator((FHeapAllocator.ForAnyElementType*)handle);
 	}
 
 	internal static unsafe void DisposeHeapAllocatorIo(FHeapAllocator.HeapAllocatorIoNested* handle)
 	{
-		hpw((FHeapAllocator.ForAnyElementType*)handle);
+		DestructHeapAllocator((FHeapAllocator.ForAnyElementType*)handle);
 	}
 
 	/// <summary>
@@ -792,7 +792,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* DeleteDebugNavCostObject(FDebugNavCost* handle, uint flags)
 	{
-		hrh((FStringNoInit*)handle);
+		DestructFStringNoInit((FStringNoInit*)handle);
 		if ((flags & 1) != 0)
 		{
 			FreeNativeMemory(handle);
@@ -802,7 +802,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteBttObject(WispBlock* handle, uint flags)
 	{
-		idv(handle);
+		DestructWispBlock(handle);
 		if ((flags & 1) != 0)
 		{
 			FreeNativeMemory(handle);
@@ -909,7 +909,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* DeleteFElementObject(bfa.FElement* handle, uint flags)
 	{
-		hqn((FString*)handle);
+		DestructFString((FString*)handle);
 		if ((flags & 1) != 0)
 		{
 			FreeNativeMemory(handle);
@@ -952,7 +952,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteRevisionInfoObject(FSourceControl.FSourceControlFileRevisionInfo* handle, uint flags)
 	{
-		hhq(handle);
+		DestructFileRevisionInfo(handle);
 		if ((flags & 1) != 0)
 		{
 			FreeNativeMemory(handle);
@@ -1084,7 +1084,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe IntHolder50* AssignWv(IntHolder50* handle, IntHolder50* source)
 	{
-		ifh((OpaqueBlock35*)handle, (OpaqueBlock35*)source);
+		AssignOpaqueBlock35((OpaqueBlock35*)handle, (OpaqueBlock35*)source);
 		return handle;
 	}
 }

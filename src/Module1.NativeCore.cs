@@ -57,7 +57,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Frees the allocation and leaves its data pointer null.
 	/// </summary>
-	internal static void hpw(FHeapAllocator.ForAnyElementType* Allocator)
+	internal static void DestructHeapAllocator(FHeapAllocator.ForAnyElementType* Allocator)
 	{
 		FreeNativeMemory(Allocator->Data);
 		Allocator->Data = null;
@@ -114,16 +114,16 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Tears the string down: frees its data and leaves it empty.
 	/// </summary>
-	internal static void hqn(FString* InFString)
+	internal static void DestructFString(FString* InFString)
 	{
-		hpw((FHeapAllocator.ForAnyElementType*)InFString);
+		DestructHeapAllocator((FHeapAllocator.ForAnyElementType*)InFString);
 		InFString->ArrayNum = 0;
 		InFString->ArrayMax = 0;
 	}
 
-	internal static void hrh(FStringNoInit* InFString)
+	internal static void DestructFStringNoInit(FStringNoInit* InFString)
 	{
-		hqn((FString*)InFString);
+		DestructFString((FString*)InFString);
 	}
 
 	internal static int GetArrayCount(OpaqueBlock87* Array)
@@ -168,9 +168,9 @@ internal unsafe partial class Module1
 	{
 		for (int index = 0; index < Array->ArrayNum; index++)
 		{
-			hqn(Array->Data + index);
+			DestructFString(Array->Data + index);
 		}
-		hpw((FHeapAllocator.ForAnyElementType*)Array);
+		DestructHeapAllocator((FHeapAllocator.ForAnyElementType*)Array);
 		Array->ArrayNum = 0;
 		Array->ArrayMax = 0;
 	}

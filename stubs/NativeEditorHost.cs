@@ -24,47 +24,47 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static void idq(NativeContainerC.NativeContainerCRecord* Record)
+	internal static void DestructNativeContainerCRecord(NativeContainerC.NativeContainerCRecord* Record)
 	{
 	}
 
-	internal static void hzr(SizedIntBlock45* Record)
+	internal static void DestructSizedIntBlock45(SizedIntBlock45* Record)
 	{
 	}
 
-	internal static void hwm(SizedIntBlock33* Record)
+	internal static void DestructSizedIntBlock33(SizedIntBlock33* Record)
 	{
 	}
 
-	internal static void ids(CabNative* Record)
+	internal static void DestructCabNative(CabNative* Record)
 	{
 	}
 
-	internal static void idr(BztNative* Record)
+	internal static void DestructBztNative(BztNative* Record)
 	{
 	}
 
-	internal static void hus(FwNative* Record)
+	internal static void DestructFwNative(FwNative* Record)
 	{
 	}
 
-	internal static void htg(NativeRecord88A* Record)
+	internal static void DestructNativeRecord88A(NativeRecord88A* Record)
 	{
 	}
 
-	internal static void hvq(SizedIntBlock70* Record)
+	internal static void DestructSizedIntBlock70(SizedIntBlock70* Record)
 	{
 	}
 
-	internal static void idv(WispBlock* Record)
+	internal static void DestructWispBlock(WispBlock* Record)
 	{
 	}
 
-	internal static void hhq(FSourceControl.FSourceControlFileRevisionInfo* Record)
+	internal static void DestructFileRevisionInfo(FSourceControl.FSourceControlFileRevisionInfo* Record)
 	{
 	}
 
-	internal static void ifh(OpaqueBlock35* Target, OpaqueBlock35* Source)
+	internal static void AssignOpaqueBlock35(OpaqueBlock35* Target, OpaqueBlock35* Source)
 	{
 	}
 
