@@ -139,7 +139,7 @@ internal unsafe partial class Module1
 				// constructed instance keeps it.
 				if (!constructed)
 				{
-					FreeNativeMemory((void*)memory);
+					FreeNativeMemory(memory);
 				}
 			}
 			SwarmInterfaceInstance = (NSwarm.FSwarmInterface*)instance;

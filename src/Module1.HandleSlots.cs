@@ -82,7 +82,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe MeshPaintHandle* AllocMeshPaintHandle(MeshPaintHandle* handle, MMeshPaintWindow _ptr)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)_ptr);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(_ptr);
 		*(long*)handle = (long)intPtr;
 		return handle;
 	}
@@ -124,7 +124,7 @@ internal partial class Module1
 		{
 			value = new IntPtr(*(long*)handle);
 			gCHandle = (GCHandle)value;
-			if ((byte)(((gCHandle.Target != null) ? 1u : 0u) & 1u) != 0)
+			if (gCHandle.Target != null)
 			{
 				value = new IntPtr(*(long*)handle);
 				gCHandle = (GCHandle)value;
@@ -195,7 +195,7 @@ internal partial class Module1
 
 	internal static unsafe LightmapRatioHandle* AllocLightmapRatioHandle(LightmapRatioHandle* handle, MLightmapResRatioWindow _ptr)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)_ptr);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(_ptr);
 		*(long*)handle = (long)intPtr;
 		return handle;
 	}
@@ -235,7 +235,7 @@ internal partial class Module1
 		{
 			value = new IntPtr(*(long*)handle);
 			gCHandle = (GCHandle)value;
-			if ((byte)(((gCHandle.Target != null) ? 1u : 0u) & 1u) != 0)
+			if (gCHandle.Target != null)
 			{
 				value = new IntPtr(*(long*)handle);
 				gCHandle = (GCHandle)value;
@@ -352,7 +352,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe FileNotificationHandle* AllocFileNotificationHandleFor(FileNotificationHandle* handle, MFileSystemNotificationWrapper target)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)target);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(target);
 		*(long*)handle = (long)intPtr;
 		return handle;
 	}
@@ -537,7 +537,7 @@ internal partial class Module1
 		IntPtr value = default(IntPtr);
 		value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
-		return (byte)((gCHandle.Target != null) ? 1u : 0u) != 0;
+		return gCHandle.Target != null;
 	}
 
 	/// <summary>
@@ -581,7 +581,7 @@ internal partial class Module1
 		IntPtr value = default(IntPtr);
 		value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
-		return (byte)((gCHandle.Target != null) ? 1u : 0u) != 0;
+		return gCHandle.Target != null;
 	}
 
 	internal static unsafe JournalClientSlot* AllocJournalClientHandle(JournalClientSlot* handle, MGameAssetJournalClient target)
@@ -621,7 +621,7 @@ internal partial class Module1
 		IntPtr value = default(IntPtr);
 		value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
-		return (byte)((gCHandle.Target != null) ? 1u : 0u) != 0;
+		return gCHandle.Target != null;
 	}
 
 	internal static unsafe JournalFileSlot* AllocJournalFileHandle(JournalFileSlot* handle, MGameAssetJournalFile target)
@@ -665,7 +665,7 @@ internal partial class Module1
 		IntPtr value = default(IntPtr);
 		value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
-		return (byte)((gCHandle.Target != null) ? 1u : 0u) != 0;
+		return gCHandle.Target != null;
 	}
 
 	internal static unsafe MeshPaintTargetHandle* AllocMeshPaintTargetHandle(MeshPaintTargetHandle* handle, MMeshPaintWindow target)
@@ -719,7 +719,7 @@ internal partial class Module1
 		IntPtr value = default(IntPtr);
 		value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
-		return (byte)((gCHandle.Target != null) ? 1u : 0u) != 0;
+		return gCHandle.Target != null;
 	}
 
 	internal static unsafe LightmapRatioTargetHandle* AllocLightmapRatioTargetHandle(LightmapRatioTargetHandle* handle, MLightmapResRatioWindow target)
@@ -827,7 +827,7 @@ internal partial class Module1
 		{
 			value = new IntPtr(*(long*)handle);
 			gCHandle = (GCHandle)value;
-			if ((byte)(((gCHandle.Target != null) ? 1u : 0u) & 1u) != 0)
+			if (gCHandle.Target != null)
 			{
 				value = new IntPtr(*(long*)handle);
 				gCHandle = (GCHandle)value;
@@ -858,7 +858,7 @@ internal partial class Module1
 		{
 			value = new IntPtr(*(long*)handle);
 			gCHandle = (GCHandle)value;
-			if ((byte)(((gCHandle.Target != null) ? 1u : 0u) & 1u) != 0)
+			if (gCHandle.Target != null)
 			{
 				value = new IntPtr(*(long*)handle);
 				gCHandle = (GCHandle)value;
@@ -887,7 +887,7 @@ internal partial class Module1
 		{
 			value = new IntPtr(*(long*)handle);
 			gCHandle = (GCHandle)value;
-			if ((byte)(((gCHandle.Target != null) ? 1u : 0u) & 1u) != 0)
+			if (gCHandle.Target != null)
 			{
 				value = new IntPtr(*(long*)handle);
 				gCHandle = (GCHandle)value;

@@ -25,9 +25,9 @@ internal partial class Module1
         DestructOpaqueBlock(Block);
         if ((Flags & 1u) != 0u)
         {
-            FreeNativeMemory((void*)Block);
+            FreeNativeMemory(Block);
         }
-        return (void*)Block;
+        return Block;
     }
     internal static unsafe FFilename* AssignFilename(FFilename* Target, FFilename* Source)
     {
@@ -349,7 +349,7 @@ internal partial class Module1
         parameters.Width = Width;
         parameters.Height = Height;
         parameters.AdjustSizingForNonClientArea = false;
-        parameters.ParentWindow = new System.IntPtr((void*)ParentWindow);
+        parameters.ParentWindow = new System.IntPtr(ParentWindow);
         parameters.WindowStyle = WindowStyle;
         parameters.ExtendedWindowStyle = ExtendedWindowStyle;
         parameters.WindowClassStyle = WindowClassStyle;
@@ -419,7 +419,7 @@ internal partial class Module1
         string[] deviceIdParts = deviceId.Split(new char[] { '\\' }, 3);
         if (deviceIdParts.Length != 3)
         {
-            throw new System.ApplicationException(string.Format("DesktopMonitorDeviceID {0} does not have 3 parts", (object)deviceId));
+            throw new System.ApplicationException(string.Format("DesktopMonitorDeviceID {0} does not have 3 parts", deviceId));
         }
         using Microsoft.Win32.RegistryKey displayKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\Display");
         if (displayKey == null)
@@ -443,14 +443,14 @@ internal partial class Module1
                     // Missing values are collected rather than thrown right away. The search goes
                     // on through the other instances, and the collected text only shows up in the
                     // final exception if no match is found.
-                    errors = errors + string.Format("Driver value not found in SubKey {0}.\n\n", (object)instanceKey.Name);
+                    errors = errors + string.Format("Driver value not found in SubKey {0}.\n\n", instanceKey.Name);
                 }
                 else if (deviceIdParts[2].Equals(driver, System.StringComparison.InvariantCultureIgnoreCase))
                 {
                     using Microsoft.Win32.RegistryKey parametersKey = instanceKey.OpenSubKey("Device Parameters");
                     if (parametersKey == null)
                     {
-                        errors = errors + string.Format("Device Parameters SubKey not found in {0}.\n\n", (object)instanceKey.Name);
+                        errors = errors + string.Format("Device Parameters SubKey not found in {0}.\n\n", instanceKey.Name);
                     }
                     else
                     {
@@ -467,7 +467,7 @@ internal partial class Module1
                             // matches are not looked at.
                             return;
                         }
-                        errors = errors + string.Format("EDID value not found in {0}.\n\n", (object)parametersKey.Name);
+                        errors = errors + string.Format("EDID value not found in {0}.\n\n", parametersKey.Name);
                     }
                 }
             }
@@ -478,7 +478,7 @@ internal partial class Module1
         }
         // Reaching this point always throws, even when no errors were recorded. In that case the
         // message just ends after the device ID.
-        throw new System.ApplicationException(string.Format("Could not find matching PNPID for Desktop monitor DeviceID {0}. {1}", (object)deviceId, (object)errors));
+        throw new System.ApplicationException(string.Format("Could not find matching PNPID for Desktop monitor DeviceID {0}. {1}", deviceId, errors));
     }
     internal static unsafe void PerformHardwareSurveyCLR(YokeBlock* OutPayload)
     {
@@ -491,9 +491,9 @@ internal partial class Module1
         // payload.Length, which lies past the copied bytes and must already be inside the array.
         ReservePayload(OutPayload, payload.Length + 1);
         AddPayloadBytes(OutPayload, payload.Length + 1);
-        System.IntPtr destination = new System.IntPtr((void*)GetPayloadData(OutPayload));
+        System.IntPtr destination = new System.IntPtr(GetPayloadData(OutPayload));
         System.Runtime.InteropServices.Marshal.Copy(payload, 0, destination, payload.Length);
-        *(sbyte*)GetPayloadElement(OutPayload, payload.Length) = (sbyte)0;
+        *GetPayloadElement(OutPayload, payload.Length) = 0;
     }
     internal static void EmptyHandler()
     {

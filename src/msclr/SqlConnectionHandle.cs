@@ -46,7 +46,7 @@ namespace msclr
 			SqlConnection current = m_handle;
 			if (current != null)
 			{
-				((IDisposable)current).Dispose();
+				current.Dispose();
 				m_handle = null;
 			}
 		}
@@ -56,11 +56,11 @@ namespace msclr
 			SqlConnection current = m_handle;
 			// Resetting to the connection already held does nothing, so that connection is not
 			// disposed while still in use.
-			if ((object)current != (object)_new_ptr)
+			if (current != _new_ptr)
 			{
 				if (current != null)
 				{
-					((IDisposable)current).Dispose();
+					current.Dispose();
 				}
 				m_handle = _new_ptr;
 			}
@@ -71,7 +71,7 @@ namespace msclr
 			SqlConnection current = m_handle;
 			if (current != null)
 			{
-				((IDisposable)current).Dispose();
+				current.Dispose();
 			}
 		}
 
@@ -88,7 +88,7 @@ namespace msclr
 				SqlConnection current = m_handle;
 				if (current != null)
 				{
-					((IDisposable)current).Dispose();
+					current.Dispose();
 				}
 			}
 		}
