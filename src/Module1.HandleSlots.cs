@@ -23,8 +23,7 @@ internal partial class Module1
 	{
 		// The slot's first 8 bytes hold the GCHandle as an IntPtr. Every accessor below rebuilds
 		// the handle from that value rather than keeping a managed copy.
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
 		*(long*)handle = 0L;
@@ -37,8 +36,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe ColorPickerGCHandleSlot* SetColorPickerTarget(ColorPickerGCHandleSlot* handle, MColorPickerPanel target)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = target;
 		return handle;
@@ -50,8 +48,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe ColorPickerGCHandleSlot* CopyColorPickerTarget(ColorPickerGCHandleSlot* handle, ColorPickerGCHandleSlot* source)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)source);
+		IntPtr value = new IntPtr(*(long*)source);
 		GCHandle gCHandle = (GCHandle)value;
 		MColorPickerPanel mColorPickerPanel = (MColorPickerPanel)gCHandle.Target;
 		value = new IntPtr(*(long*)handle);
@@ -62,16 +59,14 @@ internal partial class Module1
 
 	internal static unsafe MColorPickerPanel GetColorPickerPanel(ColorPickerGCHandleSlot* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MColorPickerPanel)gCHandle.Target;
 	}
 
 	internal static unsafe MColorPickerPanel ReadColorPickerPanel(ColorPickerGCHandleSlot* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MColorPickerPanel)gCHandle.Target;
 	}
@@ -95,16 +90,14 @@ internal partial class Module1
 
 	internal static unsafe MMeshPaintWindow GetMeshPaintWindow(MeshPaintHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MMeshPaintWindow)gCHandle.Target;
 	}
 
 	internal static unsafe MMeshPaintWindow ReadMeshPaintWindow(MeshPaintHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MMeshPaintWindow)gCHandle.Target;
 	}
@@ -116,8 +109,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReplaceMeshPaintTarget(MeshPaintHandle* handle, MMeshPaintWindow _new_ptr)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		// Assigning the window already held must not dispose it, so the swap is skipped entirely.
 		if (gCHandle.Target != _new_ptr)
@@ -157,8 +149,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void FreeStartPageHandle(StartPageHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
 		*(long*)handle = 0L;
@@ -170,8 +161,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe StartPageHandle* SetStartPageControl(StartPageHandle* handle, MStartPageControl target)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = target;
 		return handle;
@@ -179,16 +169,14 @@ internal partial class Module1
 
 	internal static unsafe MStartPageControl GetStartPageControl(StartPageHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MStartPageControl)gCHandle.Target;
 	}
 
 	internal static unsafe MStartPageControl ReadStartPageControl(StartPageHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MStartPageControl)gCHandle.Target;
 	}
@@ -208,16 +196,14 @@ internal partial class Module1
 
 	internal static unsafe MLightmapResRatioWindow GetLightmapRatioWindow(LightmapRatioHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MLightmapResRatioWindow)gCHandle.Target;
 	}
 
 	internal static unsafe MLightmapResRatioWindow ReadLightmapRatioWindow(LightmapRatioHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MLightmapResRatioWindow)gCHandle.Target;
 	}
@@ -228,8 +214,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReplaceLightmapRatioTarget(LightmapRatioHandle* handle, MLightmapResRatioWindow _new_ptr)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		if (gCHandle.Target != _new_ptr)
 		{
@@ -262,8 +247,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void FreeDirectorPanelHandle(DirectorPanelHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
 		*(long*)handle = 0L;
@@ -272,8 +256,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe DirectorPanelHandle* SetDirectorPanelHelper(DirectorPanelHandle* handle, MatineeWindows.MDirectorPanelHelper target)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = target;
 		return handle;
@@ -281,16 +264,14 @@ internal partial class Module1
 
 	internal static unsafe MatineeWindows.MDirectorPanelHelper GetDirectorPanelHelper(DirectorPanelHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MatineeWindows.MDirectorPanelHelper)gCHandle.Target;
 	}
 
 	internal static unsafe MatineeWindows.MDirectorPanelHelper ReadDirectorPanelHelper(DirectorPanelHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MatineeWindows.MDirectorPanelHelper)gCHandle.Target;
 	}
@@ -306,8 +287,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void FreeRecordPanelHandle(RecordPanelHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
 		*(long*)handle = 0L;
@@ -316,8 +296,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe RecordPanelHandle* SetRecordPanelHelper(RecordPanelHandle* handle, MatineeWindows.MRecordPanelHelper target)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = target;
 		return handle;
@@ -325,16 +304,14 @@ internal partial class Module1
 
 	internal static unsafe MatineeWindows.MRecordPanelHelper GetRecordPanelHelper(RecordPanelHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MatineeWindows.MRecordPanelHelper)gCHandle.Target;
 	}
 
 	internal static unsafe MatineeWindows.MRecordPanelHelper ReadRecordPanelHelper(RecordPanelHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MatineeWindows.MRecordPanelHelper)gCHandle.Target;
 	}
@@ -360,8 +337,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void FreeFileNotificationHandle(FileNotificationHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
 		*(long*)handle = 0L;
@@ -370,8 +346,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe FileNotificationHandle* SetFileNotificationWrapper(FileNotificationHandle* handle, MFileSystemNotificationWrapper target)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = target;
 		return handle;
@@ -383,8 +358,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe FileNotificationHandle* CopyFileNotificationWrapper(FileNotificationHandle* handle, FileNotificationHandle* source)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)source);
+		IntPtr value = new IntPtr(*(long*)source);
 		GCHandle gCHandle = (GCHandle)value;
 		MFileSystemNotificationWrapper mFileSystemNotificationWrapper = (MFileSystemNotificationWrapper)gCHandle.Target;
 		value = new IntPtr(*(long*)handle);
@@ -395,16 +369,14 @@ internal partial class Module1
 
 	internal static unsafe MFileSystemNotificationWrapper GetFileNotificationWrapper(FileNotificationHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MFileSystemNotificationWrapper)gCHandle.Target;
 	}
 
 	internal static unsafe MFileSystemNotificationWrapper ReadFileNotificationWrapper(FileNotificationHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MFileSystemNotificationWrapper)gCHandle.Target;
 	}
@@ -534,8 +506,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool HasDictionaryTarget(DictionaryGCHandleSlot* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return gCHandle.Target != null;
 	}
@@ -554,8 +525,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void FreeDictionaryHandle(DictionaryHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
 		*(long*)handle = 0L;
@@ -563,8 +533,7 @@ internal partial class Module1
 
 	internal static unsafe Dictionary<string, int> GetDictionaryTarget(DictionaryHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (Dictionary<string, int>)gCHandle.Target;
 	}
@@ -578,8 +547,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool HasJournalClientTarget(JournalClientGCHandleSlot* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return gCHandle.Target != null;
 	}
@@ -594,8 +562,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void FreeJournalClientHandle(JournalClientSlot* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
 		*(long*)handle = 0L;
@@ -603,8 +570,7 @@ internal partial class Module1
 
 	internal static unsafe MGameAssetJournalClient GetJournalClient(JournalClientSlot* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MGameAssetJournalClient)gCHandle.Target;
 	}
@@ -618,8 +584,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool HasJournalFileTarget(JournalFileGCHandleSlot* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return gCHandle.Target != null;
 	}
@@ -634,8 +599,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void FreeJournalFileHandle(JournalFileSlot* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
 		*(long*)handle = 0L;
@@ -643,8 +607,7 @@ internal partial class Module1
 
 	internal static unsafe MGameAssetJournalFile GetJournalFile(JournalFileSlot* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MGameAssetJournalFile)gCHandle.Target;
 	}
@@ -662,8 +625,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool HasMeshPaintTarget(MeshPaintHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return gCHandle.Target != null;
 	}
@@ -678,8 +640,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void FreeMeshPaintTargetHandle(MeshPaintTargetHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
 		*(long*)handle = 0L;
@@ -692,8 +653,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe MeshPaintTargetHandle* SetMeshPaintTargetHandle(MeshPaintTargetHandle* handle, MMeshPaintWindow target)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = target;
 		return handle;
@@ -701,8 +661,7 @@ internal partial class Module1
 
 	internal static unsafe MMeshPaintWindow GetMeshPaintTarget(MeshPaintTargetHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MMeshPaintWindow)gCHandle.Target;
 	}
@@ -716,8 +675,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool HasLightmapRatioTarget(LightmapRatioHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return gCHandle.Target != null;
 	}
@@ -732,8 +690,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void FreeLightmapRatioTargetHandle(LightmapRatioTargetHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Free();
 		*(long*)handle = 0L;
@@ -745,8 +702,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe LightmapRatioTargetHandle* SetLightmapRatioTargetHandle(LightmapRatioTargetHandle* handle, MLightmapResRatioWindow target)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = target;
 		return handle;
@@ -754,8 +710,7 @@ internal partial class Module1
 
 	internal static unsafe MLightmapResRatioWindow GetLightmapRatioTarget(LightmapRatioTargetHandle* handle)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		return (MLightmapResRatioWindow)gCHandle.Target;
 	}
@@ -818,8 +773,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReplaceDictionaryTarget(DictionaryGCHandleSlot* handle, Dictionary<string, int> _new_ptr)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		// Reference comparison. An equal but distinct dictionary still counts as new, and the old
 		// one is dropped.
@@ -851,8 +805,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReplaceJournalClientTarget(JournalClientGCHandleSlot* handle, MGameAssetJournalClient _new_ptr)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		if (gCHandle.Target != _new_ptr)
 		{
@@ -880,8 +833,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReplaceJournalFileTarget(JournalFileGCHandleSlot* handle, MGameAssetJournalFile _new_ptr)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		if (gCHandle.Target != _new_ptr)
 		{
@@ -923,8 +875,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe DictionaryHandle* SetDictionaryTargetHandle(DictionaryHandle* handle, Dictionary<string, int> target)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = target;
 		return handle;
@@ -933,8 +884,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe JournalClientSlot* SetJournalClientTargetHandle(JournalClientSlot* handle, MGameAssetJournalClient target)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = target;
 		return handle;
@@ -943,8 +893,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe JournalFileSlot* SetJournalFileTargetHandle(JournalFileSlot* handle, MGameAssetJournalFile target)
 	{
-		IntPtr value = default(IntPtr);
-		value = new IntPtr(*(long*)handle);
+		IntPtr value = new IntPtr(*(long*)handle);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = target;
 		return handle;
